@@ -30,7 +30,7 @@ namespace BravoLia.Wallpaper.Common
             {
                 BackgroudPickerSelectedIndexChangedEventArgs ev = new BackgroudPickerSelectedIndexChangedEventArgs(
                     listViewBackgrounds.SelectedIndices[0],
-                    listViewBackgrounds.SelectedItems[0].Name);
+                    imageList1.Images.Keys[listViewBackgrounds.SelectedItems[0].ImageIndex]);
 
                 SelectedIndexChanged(this, ev);
             }
