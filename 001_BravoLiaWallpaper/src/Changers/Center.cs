@@ -72,7 +72,7 @@ namespace BravoLia.Wallpaper.Changers
 			//the changer should be in the ready state to make a preview
 			data = new CenterChangerData();
 			//set the correct default background picutre
-			data.BackgroundPicture = AppDomain.CurrentDomain.BaseDirectory + @"Images\bg_blue.jpg";
+			data.BackgroundPicture = AppDomain.CurrentDomain.BaseDirectory + "Images/bg_blue.jpg";
 		}
 
 		public System.Drawing.Bitmap GetPreviewBitmap(int screenwidth, int screenheigth, BravoLia.Wallpaper.Common.Last100 filelist) {

@@ -1,0 +1,25 @@
+namespace BravoLia.Wallpaper.Changers {
+    
+    /// <summary>
+    ///   A strongly-typed resource class, for looking up localized strings, etc.
+    /// </summary>
+    internal class Resources {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("BravoLia.Wallpaper.Changers.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+        
+        internal static System.Drawing.Icon CenterChanger {
+            get {
+                return ((System.Drawing.Icon)(ResourceManager.GetObject("CenterChanger")));
+            }
+        }
+    }
+}
