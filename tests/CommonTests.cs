@@ -49,8 +49,8 @@ namespace BravoLia.Wallpaper.Tests
             Assert.Equal(100, history.Wallpaper.Length);
             history.Add(@"C:\Pictures\old.jpg");
             history.Add(@"C:\Pictures\new.jpg");
-            history.Save(Dir + "Last100Test.xml");
-            Last100 loaded = Last100.Load(Dir + "Last100Test.xml");
+            history.Save(Dir + "Broken.xml");
+            Last100 loaded = Last100.Load(Dir + "Broken.xml");
 
             Assert.Equal(100, loaded.Wallpaper.Length);
             Assert.Equal(@"C:\Pictures\new.jpg", loaded.Wallpaper[0].Value);

@@ -19,15 +19,17 @@ namespace BravoLia.Wallpaper.Common
             {
                 System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(PrinovoDictionary));
 
-                System.IO.FileStream iStream = new System.IO.FileStream(filename, System.IO.FileMode.Open);
-                System.Xml.XmlReaderSettings settings = new System.Xml.XmlReaderSettings();
-                settings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
-                settings.XmlResolver = null;
-                System.Xml.XmlReader reader = System.Xml.XmlReader.Create(iStream, settings);
-                PrinovoDictionary c = (PrinovoDictionary)serializer.Deserialize(reader);
-                iStream.Close();
+                using (System.IO.FileStream iStream = new System.IO.FileStream(filename, System.IO.FileMode.Open))
+                {
+                    System.Xml.XmlReaderSettings settings = new System.Xml.XmlReaderSettings();
+                    settings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
+                    settings.XmlResolver = null;
+                    System.Xml.XmlReader reader = System.Xml.XmlReader.Create(iStream, settings);
+                    PrinovoDictionary c = (PrinovoDictionary)serializer.Deserialize(reader);
+                    iStream.Close();
 
-                return c;
+                    return c;
+                }
             }
             catch (System.IO.FileNotFoundException e)
             {

@@ -25,13 +25,15 @@ namespace BravoLia.Wallpaper.Common
         {
             try
             {
-                OpenFileDialog d = new OpenFileDialog();
-                d.Filter = Filter;
+                using (OpenFileDialog d = new OpenFileDialog())
+                {
+                    d.Filter = Filter;
 
-                if (d.ShowDialog(owner) == DialogResult.OK)
-                    return d.FileName;
-                else
-                    return null;
+                    if (d.ShowDialog(owner) == DialogResult.OK)
+                        return d.FileName;
+                    else
+                        return null;
+                }
             }
             catch (Exception e)
             {
@@ -60,8 +62,10 @@ namespace BravoLia.Wallpaper.Common
                 graph_r.FillRectangle(Brushes.LightYellow, 0, 0, 320, 200);
                 // Width - 1 and Height - 1 keep the right and bottom border lines inside the
                 // bitmap.
-                graph_r.DrawRectangle(new Pen(Brushes.Black, 5), new Rectangle(0, 0, img_r.Width - 1, img_r.Height - 1));
-                graph_r.DrawString("???", new Font("Arial", 80), Brushes.Black, new PointF(50, 60));
+                using (Pen pen = new Pen(Brushes.Black, 5))
+                    graph_r.DrawRectangle(pen, new Rectangle(0, 0, img_r.Width - 1, img_r.Height - 1));
+                using (Font font = new Font("Arial", 80))
+                    graph_r.DrawString("???", font, Brushes.Black, new PointF(50, 60));
 
                 graph_r.Dispose();
 

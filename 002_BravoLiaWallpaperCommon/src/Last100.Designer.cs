@@ -18,15 +18,17 @@ namespace BravoLia.Wallpaper.Common
             {
                 System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(Last100));
                 
-                System.IO.FileStream iStream = new System.IO.FileStream(filename, System.IO.FileMode.Open);
-                System.Xml.XmlReaderSettings settings = new System.Xml.XmlReaderSettings();
-                settings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
-                settings.XmlResolver = null;
-                System.Xml.XmlReader reader = System.Xml.XmlReader.Create(iStream, settings);
-                Last100 l100 = (Last100)serializer.Deserialize(reader);
-                iStream.Close();
+                using (System.IO.FileStream iStream = new System.IO.FileStream(filename, System.IO.FileMode.Open))
+                {
+                    System.Xml.XmlReaderSettings settings = new System.Xml.XmlReaderSettings();
+                    settings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
+                    settings.XmlResolver = null;
+                    System.Xml.XmlReader reader = System.Xml.XmlReader.Create(iStream, settings);
+                    Last100 l100 = (Last100)serializer.Deserialize(reader);
+                    iStream.Close();
 
-                return l100;
+                    return l100;
+                }
             }
             catch (System.Exception e)
             {
@@ -49,10 +51,12 @@ namespace BravoLia.Wallpaper.Common
         {
             System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(Last100));
 
-            System.IO.FileStream oStream = new System.IO.FileStream(filename, System.IO.FileMode.Create);
-            serializer.Serialize(oStream, this);
-            oStream.Flush();
-            oStream.Close();
+            using (System.IO.FileStream oStream = new System.IO.FileStream(filename, System.IO.FileMode.Create))
+            {
+                serializer.Serialize(oStream, this);
+                oStream.Flush();
+                oStream.Close();
+            }
         }
 
         public void Add(string filename)

@@ -106,18 +106,21 @@ namespace BravoLia.Wallpaper.Changers
                     r.Width += 24;
                     r.Height += 24;
 
-                    n2.FillRectangle(new SolidBrush(Color.Black), r);
+                    n2.FillRectangle(Brushes.Black, r);
                     n2.DrawRectangle(Pens.White, r);
 
-                    SizeF s = n2.MeasureString(WATERMARK, new Font("Arial Narrow", 8));
-                    n2.DrawString(WATERMARK, new Font("Arial Narrow", 8), new SolidBrush(Color.White), new Point(r.X + 1 + (r.Width - (int)s.Width) / 2, r.Y - 1));
+                    Font f = new Font("Arial Narrow", 8);
+                    SizeF s = n2.MeasureString(WATERMARK, f);
+                    n2.DrawString(WATERMARK, f, Brushes.White, new Point(r.X + 1 + (r.Width - (int)s.Width) / 2, r.Y - 1));
+                    f.Dispose();
                     n2.Dispose();
 
                     bm = n3;
                 }else if (data.BackgroundPicture != null && data.BackgroundPicture != "") {
 
-					Bitmap n4 = BravoLia.Wallpaper.Common.ImageLoader.Load(data.BackgroundPicture);
-					n4 = FixedSize(n4, screenwidth, screenheigth, RESIZEMETHOD.RT_FIT_FILL);
+					Bitmap n4;
+					using (Bitmap l = BravoLia.Wallpaper.Common.ImageLoader.Load(data.BackgroundPicture))
+						n4 = FixedSize(l, screenwidth, screenheigth, RESIZEMETHOD.RT_FIT_FILL);
                     
                     System.Drawing.Graphics n2 = System.Drawing.Graphics.FromImage(n4);
 					n2.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
@@ -129,11 +132,13 @@ namespace BravoLia.Wallpaper.Changers
                     r.Width += 24;
                     r.Height += 24;
 
-                    n2.FillRectangle(new SolidBrush(Color.White), r);
+                    n2.FillRectangle(Brushes.White, r);
                     n2.DrawRectangle(Pens.Black, r);
 
-                    SizeF s = n2.MeasureString(WATERMARK, new Font("Arial Narrow", 8));
-                    n2.DrawString(WATERMARK, new Font("Arial Narrow", 8), new SolidBrush(Color.Black), new Point(r.X + 1 + (r.Width - (int)s.Width) / 2, r.Y - 1));
+                    Font f = new Font("Arial Narrow", 8);
+                    SizeF s = n2.MeasureString(WATERMARK, f);
+                    n2.DrawString(WATERMARK, f, Brushes.Black, new Point(r.X + 1 + (r.Width - (int)s.Width) / 2, r.Y - 1));
+                    f.Dispose();
                     n2.Dispose();
 
                     bm = n4;
@@ -144,6 +149,8 @@ namespace BravoLia.Wallpaper.Changers
                 System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bm);
                 g.DrawImage(n, new Point((screenwidth - n.Width) / 2, (screenheigth - n.Height) / 2));
                 g.Dispose();
+                n.Dispose();
+                b.Dispose();
 
                 return bm;
 			} catch (Exception e) { 
@@ -193,13 +200,14 @@ namespace BravoLia.Wallpaper.Changers
 		/// </summary>
 		public System.Windows.Forms.DialogResult ShowSettingsDialog(BravoLia.Wallpaper.Common.Last100 filelist) {
 			this.SaveState();
-            var f = new CenterChangerSettings(this, filelist);
-			f.ShowDialog();
+			using (var f = new CenterChangerSettings(this, filelist)) {
+				f.ShowDialog();
 
-			if (f.DialogResult != System.Windows.Forms.DialogResult.OK)
-				this.LoadState();
+				if (f.DialogResult != System.Windows.Forms.DialogResult.OK)
+					this.LoadState();
 
-			return f.DialogResult;
+				return f.DialogResult;
+			}
 		}
 	}
 }

@@ -26,7 +26,8 @@ namespace BravoLia.Wallpaper.Changers
 		}
 
 		private void UpdatePreview() {
-			pictureBoxPreview.Image = changer.GetPreviewBitmap(pictureBoxPreview.Width, pictureBoxPreview.Height, filelist);
+			using (pictureBoxPreview.Image)
+				pictureBoxPreview.Image = changer.GetPreviewBitmap(pictureBoxPreview.Width, pictureBoxPreview.Height, filelist);
 		}
 
 		private void backgroundPicker1_SelectedIndexChanged(object sender, BackgroudPickerSelectedIndexChangedEventArgs e) {
