@@ -12,10 +12,10 @@ namespace BravoLia.Wallpaper.Common
             InitializeComponent();
             // An empty default handler means the event is never null, so it can be raised without
             // subscribers.
-            SelectedIndexChanged = new OnSelectedIndexChanged(this.p);
+            SelectedIndexChanged = new OnSelectedIndexChanged(this.EmptySelectedIndexChangedHandler);
         }
 
-        private void p(object sender, BackgroudPickerSelectedIndexChangedEventArgs e)
+        private void EmptySelectedIndexChangedHandler(object sender, BackgroudPickerSelectedIndexChangedEventArgs e)
         { }
 
         public delegate void OnSelectedIndexChanged(object sender, BackgroudPickerSelectedIndexChangedEventArgs e);

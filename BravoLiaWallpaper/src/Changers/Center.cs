@@ -78,81 +78,81 @@ namespace BravoLia.Wallpaper.Changers
 		public System.Drawing.Bitmap GetPreviewBitmap(int screenwidth, int screenheigth, BravoLia.Wallpaper.Common.Last100 filelist) {
 			try {
 				
-				Bitmap b = BravoLia.Wallpaper.Common.ImageLoader.Load(filelist.Wallpaper[0].Value);
+				Bitmap picture = BravoLia.Wallpaper.Common.ImageLoader.Load(filelist.Wallpaper[0].Value);
                                
-                int x,y;
-                x = screenwidth - screenwidth * data.border / 100;
-                y = screenheigth - screenheigth * data.border / 100;
+                int width,height;
+                width = screenwidth - screenwidth * data.border / 100;
+                height = screenheigth - screenheigth * data.border / 100;
                
-                Bitmap n = FixedSize(b, x, y , RESIZEMETHOD.RT_FIT);
+                Bitmap foreground = FixedSize(picture, width, height , RESIZEMETHOD.RT_FIT);
 
-                Bitmap bm;
+                Bitmap wallpaper;
 
                 if (data.SameOfForeground) {
                     ConvMatrix m = new ConvMatrix();
                     m.Set(1, 1, 1, 1, 8, 1, 1, 1, 1, 16, 0);           
-                    Bitmap n3 = FixedSize(b, screenwidth, screenheigth, RESIZEMETHOD.RT_FIT_FILL);
-                    Conv3x3(n3, m); Conv3x3(n3, m); Conv3x3(n3, m); Conv3x3(n3, m); Conv3x3(n3, m);
-                    Conv3x3(n3, m); Conv3x3(n3, m); Conv3x3(n3, m); Conv3x3(n3, m); Conv3x3(n3, m);
-                    Conv3x3(n3, m); Conv3x3(n3, m); Conv3x3(n3, m); 
+                    Bitmap background = FixedSize(picture, screenwidth, screenheigth, RESIZEMETHOD.RT_FIT_FILL);
+                    Conv3x3(background, m); Conv3x3(background, m); Conv3x3(background, m); Conv3x3(background, m); Conv3x3(background, m);
+                    Conv3x3(background, m); Conv3x3(background, m); Conv3x3(background, m); Conv3x3(background, m); Conv3x3(background, m);
+                    Conv3x3(background, m); Conv3x3(background, m); Conv3x3(background, m); 
 
-                    System.Drawing.Graphics n2 = System.Drawing.Graphics.FromImage(n3);
-                    n2.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                    System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(background);
+                    graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
                     //background bitmap
-                    Rectangle r = new Rectangle((screenwidth - n.Width) / 2, (screenheigth - n.Height) / 2, n.Width, n.Height);
+                    Rectangle r = new Rectangle((screenwidth - foreground.Width) / 2, (screenheigth - foreground.Height) / 2, foreground.Width, foreground.Height);
                     r.X -= 12;
                     r.Y -= 12;
                     r.Width += 24;
                     r.Height += 24;
 
-                    n2.FillRectangle(Brushes.Black, r);
-                    n2.DrawRectangle(Pens.White, r);
+                    graphics.FillRectangle(Brushes.Black, r);
+                    graphics.DrawRectangle(Pens.White, r);
 
                     Font f = new Font("Arial Narrow", 8);
-                    SizeF s = n2.MeasureString(WATERMARK, f);
-                    n2.DrawString(WATERMARK, f, Brushes.White, new Point(r.X + 1 + (r.Width - (int)s.Width) / 2, r.Y - 1));
+                    SizeF s = graphics.MeasureString(WATERMARK, f);
+                    graphics.DrawString(WATERMARK, f, Brushes.White, new Point(r.X + 1 + (r.Width - (int)s.Width) / 2, r.Y - 1));
                     f.Dispose();
-                    n2.Dispose();
+                    graphics.Dispose();
 
-                    bm = n3;
+                    wallpaper = background;
                 }else if (data.BackgroundPicture != null && data.BackgroundPicture != "") {
 
-					Bitmap n4;
-					using (Bitmap l = BravoLia.Wallpaper.Common.ImageLoader.Load(data.BackgroundPicture))
-						n4 = FixedSize(l, screenwidth, screenheigth, RESIZEMETHOD.RT_FIT_FILL);
+					Bitmap background;
+					using (Bitmap loaded = BravoLia.Wallpaper.Common.ImageLoader.Load(data.BackgroundPicture))
+						background = FixedSize(loaded, screenwidth, screenheigth, RESIZEMETHOD.RT_FIT_FILL);
                     
-                    System.Drawing.Graphics n2 = System.Drawing.Graphics.FromImage(n4);
-					n2.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                    System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(background);
+					graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
 
                     //background bitmap
-                    Rectangle r = new Rectangle((screenwidth - n.Width) / 2, (screenheigth - n.Height) / 2, n.Width, n.Height);
+                    Rectangle r = new Rectangle((screenwidth - foreground.Width) / 2, (screenheigth - foreground.Height) / 2, foreground.Width, foreground.Height);
                     r.X -= 12;
                     r.Y -= 12;
                     r.Width += 24;
                     r.Height += 24;
 
-                    n2.FillRectangle(Brushes.White, r);
-                    n2.DrawRectangle(Pens.Black, r);
+                    graphics.FillRectangle(Brushes.White, r);
+                    graphics.DrawRectangle(Pens.Black, r);
 
                     Font f = new Font("Arial Narrow", 8);
-                    SizeF s = n2.MeasureString(WATERMARK, f);
-                    n2.DrawString(WATERMARK, f, Brushes.Black, new Point(r.X + 1 + (r.Width - (int)s.Width) / 2, r.Y - 1));
+                    SizeF s = graphics.MeasureString(WATERMARK, f);
+                    graphics.DrawString(WATERMARK, f, Brushes.Black, new Point(r.X + 1 + (r.Width - (int)s.Width) / 2, r.Y - 1));
                     f.Dispose();
-                    n2.Dispose();
+                    graphics.Dispose();
 
-                    bm = n4;
+                    wallpaper = background;
                 } else {
-                    bm = new Bitmap(screenwidth, screenheigth);
+                    wallpaper = new Bitmap(screenwidth, screenheigth);
                 }
 
-                System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bm);
-                g.DrawImage(n, new Point((screenwidth - n.Width) / 2, (screenheigth - n.Height) / 2));
+                System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(wallpaper);
+                g.DrawImage(foreground, new Point((screenwidth - foreground.Width) / 2, (screenheigth - foreground.Height) / 2));
                 g.Dispose();
-                n.Dispose();
-                b.Dispose();
+                foreground.Dispose();
+                picture.Dispose();
 
-                return bm;
+                return wallpaper;
 			} catch (Exception e) { 
 				WallpaperException.DebugWrite(e);
 				return null;
