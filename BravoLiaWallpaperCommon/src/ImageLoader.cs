@@ -59,7 +59,7 @@ namespace BravoLia.Wallpaper.Common
                 // placeholder image of 320x200
                 Bitmap img_r = new Bitmap(320, 200);
                 Graphics graph_r = Graphics.FromImage(img_r);
-                graph_r.FillRectangle(Brushes.LightYellow, 0, 0, 320, 200);
+                graph_r.FillRectangle(Brushes.LightYellow, 0, 0, img_r.Width, img_r.Height);
                 // Width - 1 and Height - 1 keep the right and bottom border lines inside the
                 // bitmap.
                 using (Pen pen = new Pen(Brushes.Black, 5))
@@ -79,9 +79,7 @@ namespace BravoLia.Wallpaper.Common
         /// </summary>
         public static Bitmap Load_Unsafe(string filename)
         {
-            Bitmap img = new Bitmap(filename);
-
-            return img;
+            return new Bitmap(filename);
         }
     }
 }

@@ -153,9 +153,7 @@ namespace BravoLia.Wallpaper.Common
             {
                 try
                 {
-                    string s = "saw on {0} at {1}";
-                    s = string.Format(s, TimeStamp.ToLongDateString(), TimeStamp.ToLongTimeString());
-                    return s;
+                    return string.Format("saw on {0} at {1}", TimeStamp.ToLongDateString(), TimeStamp.ToLongTimeString());
                 }
                 catch (System.Exception e)
                 {
