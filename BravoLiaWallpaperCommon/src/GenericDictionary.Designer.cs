@@ -25,10 +25,7 @@ namespace BravoLia.Wallpaper.Common
                     settings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
                     settings.XmlResolver = null;
                     System.Xml.XmlReader reader = System.Xml.XmlReader.Create(iStream, settings);
-                    PrinovoDictionary c = (PrinovoDictionary)serializer.Deserialize(reader);
-                    iStream.Close();
-
-                    return c;
+                    return (PrinovoDictionary)serializer.Deserialize(reader);
                 }
             }
             catch (System.IO.FileNotFoundException e)

@@ -24,10 +24,7 @@ namespace BravoLia.Wallpaper.Common
                     settings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
                     settings.XmlResolver = null;
                     System.Xml.XmlReader reader = System.Xml.XmlReader.Create(iStream, settings);
-                    Last100 l100 = (Last100)serializer.Deserialize(reader);
-                    iStream.Close();
-
-                    return l100;
+                    return (Last100)serializer.Deserialize(reader);
                 }
             }
             catch (System.Exception e)
@@ -55,7 +52,6 @@ namespace BravoLia.Wallpaper.Common
             {
                 serializer.Serialize(oStream, this);
                 oStream.Flush();
-                oStream.Close();
             }
         }
 
