@@ -43,9 +43,9 @@ namespace BravoLia.Wallpaper.Common
                 imageList1.Images.Add(elm.RealValue, Image.FromFile(elm.RealValue));
                 // Items are keyed by the lowercased path, so the duplicate check in
                 // AddFile2BackgroundList ignores case. The image index is the one just added.
-                listViewBackgrounds.Items.Add(elm.RealValue.ToLower(), elm.DisplayName, imageList1.Images.Count - 1);
+                ListViewItem item = listViewBackgrounds.Items.Add(elm.RealValue.ToLower(), elm.DisplayName, imageList1.Images.Count - 1);
                 if (string.Compare(elm.RealValue, SelectedValue, true) == 0)
-                    listViewBackgrounds.Items[elm.RealValue.ToLower()].Selected = true;
+                    item.Selected = true;
             }
         }
 
